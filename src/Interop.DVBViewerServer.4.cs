@@ -52,5 +52,10 @@ namespace DVBViewerServer {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(206)]
         public virtual extern bool FindPage([System.Runtime.InteropServices.InAttribute()] int Page, [System.Runtime.InteropServices.InAttribute()] int Sub);
+        
+        /// <summary>
+        /// TeletextmanagerClass.onDataArrive wrapper event
+        /// </summary>
+        public virtual extern event ITeletextEvents_onDataArriveEventHandler onDataArrive;
     }
 }

@@ -653,6 +653,25 @@ namespace DVBViewerServer {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
 
+        /// <summary>
+        /// Detaches every sink still listed by its cookie, then releases the connection point and
+        /// clears both fields, as the last remove does. Nothing happens when no handler is attached.
+        /// Dispose calls it; it is a plain method, not the garbage collector's finalizer.
+        /// </summary>
+#pragma warning disable 0465
+        private void Finalize() {
+#pragma warning restore 0465
+            lock (this) {
+                if (m_ConnectionPoint == null)
+                    return;
+                foreach (IDVBViewerEvents_SinkHelper SinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+
         public void Dispose() {
             Finalize();
             // SuppressFinalize tells the garbage collector not to run this object's finalizer
@@ -769,6 +788,25 @@ namespace DVBViewerServer {
         /// </summary>
         public ITeletextEvents_EventProvider(object container) {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
+        }
+
+        /// <summary>
+        /// Detaches every sink still listed by its cookie, then releases the connection point and
+        /// clears both fields, as the last remove does. Nothing happens when no handler is attached.
+        /// Dispose calls it; it is a plain method, not the garbage collector's finalizer.
+        /// </summary>
+#pragma warning disable 0465
+        private void Finalize() {
+#pragma warning restore 0465
+            lock (this) {
+                if (m_ConnectionPoint == null)
+                    return;
+                foreach (ITeletextEvents_SinkHelper SinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
         }
 
         public void Dispose() {

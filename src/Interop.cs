@@ -82,66 +82,69 @@ namespace DVBViewerServer
 		/// Every call advises a new sink, even for a handler already added. Adding the same handler
 		/// twice therefore delivers each message twice and needs two removals.
 		/// </summary>
-		public void add_onMessage(IMessageEv_onMessageEventHandler handler)
+		public event IMessageEv_onMessageEventHandler onMessage
 		{
-			System.Threading.Monitor.Enter(this);
-			try
+			add
 			{
-				if (m_ConnectionPoint == null)
+				System.Threading.Monitor.Enter(this);
+				try
 				{
-					Init();
-				}
-				IMessageEv_SinkHelper iMessageEv_SinkHelper = new IMessageEv_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(iMessageEv_SinkHelper, out pdwCookie);
-				iMessageEv_SinkHelper.m_dwCookie = pdwCookie;
-				iMessageEv_SinkHelper.m_onMessageDelegate = handler;
-				m_aEventSinkHelpers.Add(iMessageEv_SinkHelper);
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		/// <summary>
-		/// Finds the first sink whose delegate equals the handler, unadvises it by its cookie and
-		/// stops. A handler that was never added is ignored, as is any call made before the first
-		/// add.
-		/// </summary>
-		public void remove_onMessage(IMessageEv_onMessageEventHandler handler)
-		{
-			System.Threading.Monitor.Enter(this);
-			try
-			{
-				if (m_aEventSinkHelpers == null)
-				{
-					return;
-				}
-				int count = m_aEventSinkHelpers.Count;
-				for (int i = 0; i < count; i++)
-				{
-					IMessageEv_SinkHelper iMessageEv_SinkHelper = (IMessageEv_SinkHelper)m_aEventSinkHelpers[i];
-					if (iMessageEv_SinkHelper.m_onMessageDelegate != null && ((object)iMessageEv_SinkHelper.m_onMessageDelegate).Equals((object)handler))
+					if (m_ConnectionPoint == null)
 					{
-						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(iMessageEv_SinkHelper.m_dwCookie);
-						// count was read before RemoveAt, so a count of 1 means the list is now
-						// empty. Releasing and nulling the connection point makes the next add
-						// call Init again.
-						if (count <= 1)
+						Init();
+					}
+					IMessageEv_SinkHelper iMessageEv_SinkHelper = new IMessageEv_SinkHelper();
+					int pdwCookie = 0;
+					m_ConnectionPoint.Advise(iMessageEv_SinkHelper, out pdwCookie);
+					iMessageEv_SinkHelper.m_dwCookie = pdwCookie;
+					iMessageEv_SinkHelper.m_onMessageDelegate = value;
+					m_aEventSinkHelpers.Add(iMessageEv_SinkHelper);
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			/// <summary>
+			/// Finds the first sink whose delegate equals the handler, unadvises it by its cookie and
+			/// stops. A handler that was never added is ignored, as is any call made before the first
+			/// add.
+			/// </summary>
+			remove
+			{
+				System.Threading.Monitor.Enter(this);
+				try
+				{
+					if (m_aEventSinkHelpers == null)
+					{
+						return;
+					}
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						IMessageEv_SinkHelper iMessageEv_SinkHelper = (IMessageEv_SinkHelper)m_aEventSinkHelpers[i];
+						if (iMessageEv_SinkHelper.m_onMessageDelegate != null && ((object)iMessageEv_SinkHelper.m_onMessageDelegate).Equals((object)value))
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
-							m_ConnectionPoint = null;
-							m_aEventSinkHelpers = null;
+							m_aEventSinkHelpers.RemoveAt(i);
+							m_ConnectionPoint.Unadvise(iMessageEv_SinkHelper.m_dwCookie);
+							// count was read before RemoveAt, so a count of 1 means the list is now
+							// empty. Releasing and nulling the connection point makes the next add
+							// call Init again.
+							if (count <= 1)
+							{
+								Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+							}
+							break;
 						}
-						break;
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
 			}
 		}
 		/// <summary>
@@ -151,6 +154,36 @@ namespace DVBViewerServer
 		public IMessageEv_EventProvider(object pContainer)
 		{
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
+		}
+
+		/// <summary>
+		/// Detaches every sink still listed by its cookie, then releases the connection point and
+		/// clears both fields, as the last remove does. Nothing happens when no handler is attached.
+		/// Dispose calls it; it is a plain method, not the garbage collector's finalizer.
+		/// </summary>
+#pragma warning disable 0465
+		private void Finalize()
+#pragma warning restore 0465
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					return;
+				}
+				foreach (IMessageEv_SinkHelper iMessageEv_SinkHelper in m_aEventSinkHelpers)
+				{
+					m_ConnectionPoint.Unadvise(iMessageEv_SinkHelper.m_dwCookie);
+				}
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 
 		public void Dispose()

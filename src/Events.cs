@@ -656,11 +656,9 @@ namespace DVBViewerServer {
         /// <summary>
         /// Detaches every sink still listed by its cookie, then releases the connection point and
         /// clears both fields, as the last remove does. Nothing happens when no handler is attached.
-        /// Dispose calls it; it is a plain method, not the garbage collector's finalizer.
+        /// Dispose calls it.
         /// </summary>
-#pragma warning disable 0465
-        private void Finalize() {
-#pragma warning restore 0465
+        private void Cleanup() {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     return;
@@ -673,7 +671,7 @@ namespace DVBViewerServer {
         }
 
         public void Dispose() {
-            Finalize();
+            Cleanup();
             // SuppressFinalize tells the garbage collector not to run this object's finalizer
             // later.
             GC.SuppressFinalize(this);
@@ -793,11 +791,9 @@ namespace DVBViewerServer {
         /// <summary>
         /// Detaches every sink still listed by its cookie, then releases the connection point and
         /// clears both fields, as the last remove does. Nothing happens when no handler is attached.
-        /// Dispose calls it; it is a plain method, not the garbage collector's finalizer.
+        /// Dispose calls it.
         /// </summary>
-#pragma warning disable 0465
-        private void Finalize() {
-#pragma warning restore 0465
+        private void Cleanup() {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     return;
@@ -810,7 +806,7 @@ namespace DVBViewerServer {
         }
 
         public void Dispose() {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

@@ -159,11 +159,9 @@ namespace DVBViewerServer
 		/// <summary>
 		/// Detaches every sink still listed by its cookie, then releases the connection point and
 		/// clears both fields, as the last remove does. Nothing happens when no handler is attached.
-		/// Dispose calls it; it is a plain method, not the garbage collector's finalizer.
+		/// Dispose calls it.
 		/// </summary>
-#pragma warning disable 0465
-		private void Finalize()
-#pragma warning restore 0465
+		private void Cleanup()
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -188,7 +186,7 @@ namespace DVBViewerServer
 
 		public void Dispose()
 		{
-			Finalize();
+			Cleanup();
 			GC.SuppressFinalize(this);
 		}
 	}

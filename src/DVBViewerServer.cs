@@ -77,8 +77,8 @@ namespace DVBViewerServer
         [DispId(0)]
         object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
-            [DispId(0), TypeLibFunc((short)0x100)] [return: MarshalAs(UnmanagedType.Struct)] get;
-            [DispId(0), TypeLibFunc((short)0x100)] [param: In, MarshalAs(UnmanagedType.Struct)] set;
+            [DispId(0), TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)] [return: MarshalAs(UnmanagedType.Struct)] get;
+            [DispId(0), TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)] [param: In, MarshalAs(UnmanagedType.Struct)] set;
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace DVBViewerServer
         IOSDItem this[[In] int Index]
         {
             [DispId(0)]
-            [TypeLibFunc((short)0x100)]
+            [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
@@ -186,8 +186,8 @@ namespace DVBViewerServer
         [DispId(0)]
         new object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
-            [DispId(0), TypeLibFunc((short)0x100)] [return: MarshalAs(UnmanagedType.Struct)] get;
-            [DispId(0), TypeLibFunc((short)0x100)] [param: In, MarshalAs(UnmanagedType.Struct)] set;
+            [DispId(0), TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)] [return: MarshalAs(UnmanagedType.Struct)] get;
+            [DispId(0), TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)] [param: In, MarshalAs(UnmanagedType.Struct)] set;
         }
 
         [DispId(201)]

@@ -14,13 +14,13 @@ namespace DVBViewerServer
     using System.Runtime.CompilerServices;
     
     /// <summary>
-    /// TypeLibType 4160 is FDual plus FDispatchable. The binding calls through the vtable, so
+    /// FDual plus FDispatchable make this interface dual. The binding calls through the vtable, so
     /// member order here must match the server's type library. The DispIds serve late-bound
     /// callers. Any HRESULT failure from these members surfaces as a COMException, because none of
     /// them uses PreserveSig.
     /// </summary>
     [Guid("8BD0691B-7A1A-4F21-AAD0-44396FFFA821")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface IEPGAddBuffer
     {
@@ -60,7 +60,7 @@ namespace DVBViewerServer
     /// Derives from IEnumerable so foreach works. GetEnumerator is redeclared with new so that it
     /// carries the DISPID_NEWENUM binding below.
     /// </summary>
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [Guid("605E3A97-B64F-47DF-8E7A-7DC832694F96")]
     [ComImport()]
     public interface IEPGCollection : System.Collections.IEnumerable
@@ -73,10 +73,9 @@ namespace DVBViewerServer
         [DispId(0)]
         IEPGItem this[[In()] int Index]
         {
-            // TypeLibFunc 256 is FDefaultCollelem, which marks this getter as the collection's
-            // default element accessor.
+            // FDefaultCollelem marks this getter as the collection's default element accessor.
             [DispId(0)]
-            [TypeLibFunc(256)]
+            [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return : MarshalAs(UnmanagedType.Interface)]
             get;
@@ -108,7 +107,7 @@ namespace DVBViewerServer
     /// Automation DATE values.
     /// </summary>
     [Guid("340BE5BA-0B5B-490A-B0C3-FB30B88FCEF5")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface IEPGItem
     {
@@ -279,7 +278,7 @@ namespace DVBViewerServer
     /// or reordering one would shift the slots and send calls to the wrong server method.
     /// </summary>
     [Guid("27F04A6A-13B5-40E0-B37A-46B9838F18EC")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface IEPGItem2 : IEPGItem
     {
@@ -452,7 +451,7 @@ namespace DVBViewerServer
     /// buffer, while NewEPGItem, AddItem, Clear and Commit work on the manager itself.
     /// </summary>
     [Guid("E06CE24F-EA08-48C5-B661-EC639E3D26B5")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface IEPGManager
     {
@@ -540,7 +539,7 @@ namespace DVBViewerServer
     /// new members, DispIds 301 to 305, come after them.
     /// </summary>
     [Guid("524D1181-FACB-4F5D-A5AF-F68B188AFEE7")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface IEPGManager2 : IEPGManager
     {
@@ -638,7 +637,7 @@ namespace DVBViewerServer
     /// <summary>
     /// Has the same shape and DispIds as IEPGCollection, but its elements are IFavoritesItem.
     /// </summary>
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [Guid("83AEB9FB-6FF3-49D6-A5F7-3CA4F0554743")]
     [ComImport()]
     public interface IFavoritesCollection : System.Collections.IEnumerable
@@ -654,9 +653,9 @@ namespace DVBViewerServer
         [DispId(0)]
         IFavoritesItem this[[In()] int Index]
         {
-            // TypeLibFunc 256 (FDefaultCollelem) marks this getter as the default element
-            // accessor, as in IEPGCollection.
-            [TypeLibFunc(256)]
+            // FDefaultCollelem marks this getter as the default element accessor, as in
+            // IEPGCollection.
+            [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
             [DispId(0)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return : MarshalAs(UnmanagedType.Interface)]

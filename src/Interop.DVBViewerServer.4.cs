@@ -5,7 +5,7 @@ namespace DVBViewerServer {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("DF1A75B3-A9BB-4625-8893-57EB577F808C")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ComSourceInterfaces("DVBViewerServer.ITeletextEvents\0\0")]
     public class TeletextmanagerClass : IVideotext, Teletextmanager, ITeletextEvents_Event {
         

@@ -39,16 +39,13 @@ namespace DVBViewerServer {
         /// <summary>
         /// Looks up the connection point for the event interface by its IID and starts an empty
         /// sink list; it runs under the caller's lock. FindConnectionPoint reports failure as an
-        /// exception, in which case neither field is assigned and the add that called Init fails.
+        /// exception, in which case both fields stay null and the add that called Init fails.
         /// </summary>
         private void Init() {
-            // This one-slot array serves only as the out target for FindConnectionPoint.
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint[] pCP = new System.Runtime.InteropServices.ComTypes.IConnectionPoint[1];
             // Interface ID of the event interface the server fires; the bytes must match the
             // server's event interface, or FindConnectionPoint finds no connection point.
             Guid IID_IDVBViewerEvents = new Guid(new byte[] { 0x16, 0xfb, 0x97, 0xb3, 0x27, 0xa0, 0x5b, 0x4d, 0x88, 0xeb, 0xfd, 0x9a, 0x2a, 0xa2, 0x8d, 0x92 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_IDVBViewerEvents, out pCP[0]);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP[0];
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_IDVBViewerEvents, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -731,10 +728,8 @@ namespace DVBViewerServer {
         /// given to the constructor does not provide this event interface.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint[] pCP = new System.Runtime.InteropServices.ComTypes.IConnectionPoint[1];
             Guid IID_ITeletextEvents = new Guid(new byte[] { 0x0f, 0x39, 0x23, 0xcb, 0x78, 0xa6, 0x20, 0x4e, 0x9f, 0xfb, 0x9a, 0x1c, 0x6f, 0x74, 0x16, 0x01 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_ITeletextEvents, out pCP[0]);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP[0];
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_ITeletextEvents, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -192,6 +192,6 @@ namespace DVBViewerServer
         /// name. The flag is sent to the server as a bool together with the Action code.
         /// </summary>
         [DispId(303), MethodImpl(MethodImplOptions.InternalCall)]
-        void executeAction([In] int Action, [In] bool @async);
+        void executeAction([In] int Action, [In] bool async);
     }
 }

@@ -41,7 +41,7 @@ namespace DVBViewerServer
         /// </summary>
         [DispId(202)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Add([MarshalAs(UnmanagedType.Interface)] [In()] IEPGItem @Entry);
+        void Add([MarshalAs(UnmanagedType.Interface)] [In()] IEPGItem Entry);
         
         /// <summary>
         /// Commit and Clear take no arguments, so whatever they act on is state kept inside the

@@ -9,7 +9,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using DVBViewerServer;
 
 namespace DVBViewerServer
 {
@@ -45,7 +44,7 @@ namespace DVBViewerServer
 			m_onMessageDelegate = null;
 		}
 	}
-	internal sealed partial class IMessageEv_EventProvider : IMessageEv_Event, IDisposable
+	internal sealed class IMessageEv_EventProvider : IMessageEv_Event, IDisposable
 	{
 		/// <summary>
 		/// Source object given to the constructor; Init uses it to look up the connection point.
@@ -67,14 +66,12 @@ namespace DVBViewerServer
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
 			Guid riid = new Guid(new byte[16]
 			{
 				176, 176, 145, 152, 109, 8, 109, 74, 177, 245,
 				34, 135, 191, 6, 194, 196
 			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = ppCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new global::System.Collections.ArrayList();
 		}
 
@@ -124,7 +121,7 @@ namespace DVBViewerServer
 					for (int i = 0; i < count; i++)
 					{
 						IMessageEv_SinkHelper iMessageEv_SinkHelper = (IMessageEv_SinkHelper)m_aEventSinkHelpers[i];
-						if (iMessageEv_SinkHelper.m_onMessageDelegate != null && ((object)iMessageEv_SinkHelper.m_onMessageDelegate).Equals((object)value))
+						if (iMessageEv_SinkHelper.m_onMessageDelegate != null && iMessageEv_SinkHelper.m_onMessageDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(iMessageEv_SinkHelper.m_dwCookie);

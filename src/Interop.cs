@@ -228,11 +228,11 @@ namespace DVBViewerServer
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnChannelChange(int channelId)
+		public void OnChannelChange(int channelNr)
 		{
 			if (m_OnChannelChangeDelegate != null)
 			{
-				m_OnChannelChangeDelegate(channelId);
+				m_OnChannelChangeDelegate(channelNr);
 			}
 		}
 
@@ -292,11 +292,11 @@ namespace DVBViewerServer
 			}
 		}
 
-		public void OnPlaystatechange(TRendererTyp rTyp, TPlaystates state)
+		public void OnPlaystatechange(TRendererTyp rendererType, TPlaystates state)
 		{
 			if (m_OnPlaystatechangeDelegate != null)
 			{
-				m_OnPlaystatechangeDelegate(rTyp, state);
+				m_OnPlaystatechangeDelegate(rendererType, state);
 			}
 		}
 
@@ -308,11 +308,11 @@ namespace DVBViewerServer
 			}
 		}
 
-		public void onPlaylist(string xml)
+		public void onPlaylist(string filename)
 		{
 			if (m_onPlaylistDelegate != null)
 			{
-				m_onPlaylistDelegate(xml);
+				m_onPlaylistDelegate(filename);
 			}
 		}
 
@@ -324,11 +324,11 @@ namespace DVBViewerServer
 			}
 		}
 
-		public void onControlChange(int controlId, int value)
+		public void onControlChange(int windowId, int controlId)
 		{
 			if (m_onControlChangeDelegate != null)
 			{
-				m_onControlChangeDelegate(controlId, value);
+				m_onControlChangeDelegate(windowId, controlId);
 			}
 		}
 
